@@ -42,14 +42,14 @@ public class DoubleVector : global::System.IDisposable {
     }
   }
 
-  /** <summary><placeholder filled="true">Index based element access<placeholder></summary> **/
+  /** <summary>Index based element access</summary> **/
   public double this[int index] {
     get {
       return getitem(index);
     }
   }
 
-  /** <summary><placeholder filled="true">Number of elements<placeholder></summary> **/
+  /** <summary>Number of elements</summary> **/
   public int Count {
     get {
       return (int)libxlatePINVOKE.DoubleVector_size(swigCPtr);

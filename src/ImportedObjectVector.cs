@@ -103,14 +103,14 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
 
   // Common methods such as CopyTo, ToArray etc added when IList was implemented ***
 
-  /** <summary><placeholder filled="true">Always false<placeholder></summary> **/
+  /** <summary>Always false</summary> **/
   public bool IsFixedSize {
     get {
       return false;
     }
   }
 
-  /** <summary><placeholder filled="true">Always false<placeholder></summary> **/
+  /** <summary>Always false</summary> **/
   public bool IsReadOnly {
     get {
       return false;
@@ -119,7 +119,7 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
 
 
 
-  /** <summary><placeholder filled="true">Index based element access<placeholder></summary> **/
+  /** <summary>Index based element access</summary> **/
   public ImportedObject this[int index]  {
     get {
       return getitem(index);
@@ -130,7 +130,7 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
   }
 
 
-  /** <summary><placeholder filled="true">Get or Set the number of elements the collection may store.<placeholder></summary> **/
+  /** <summary>Get or Set the number of elements the collection may store.</summary> **/
   public int Capacity {
     get {
       return (int)capacity();
@@ -145,7 +145,7 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
     }
   }
 
-  /** <summary><placeholder filled="true">Same as <code>size()</code><placeholder></summary> **/
+  /** <summary>Same as <code>size()</code></summary> **/
   public int Count {
     get {
       return (int)size();
@@ -153,27 +153,27 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
   }
 
 
-  /** <summary><placeholder filled="true">Always false<placeholder></summary> **/
+  /** <summary>Always false</summary> **/
   public bool IsSynchronized {
     get {
       return false;
     }
   }
 
-  /** <summary><placeholder filled="true">Copies this collection to an <code>array</code><placeholder></summary> **/
+  /** <summary>Copies this collection to an <code>array</code></summary> **/
   public void CopyTo(ImportedObject[] array)
   {
     CopyTo(0, array, 0, this.Count);
   }
 
-  /** <summary><placeholder filled="true">Copies this collection to an <code>array</code><placeholder></summary> **/
+  /** <summary>Copies this collection to an <code>array</code></summary> **/
   public void CopyTo(ImportedObject[] array, int arrayIndex)
   {
     CopyTo(0, array, arrayIndex, this.Count);
   }
 
-  /** <summary><placeholder filled="true">Copies <code>count</code> number of elements from an <code>index</code> in this
-  collection to an <code>ImportedObject</code> <code>array</code> starting at position <code>arrayIndex</code> within the array.<placeholder></summary> **/
+  /** <summary>Copies <code>count</code> number of elements from an <code>index</code> in this
+  collection to an <code>ImportedObject</code> <code>array</code> starting at position <code>arrayIndex</code> within the array.</summary> **/
   public void CopyTo(int index, ImportedObject[] array, int arrayIndex, int count)
   {
     if (array == null)
@@ -196,7 +196,7 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
       array.SetValue(getitemcopy(index+i), arrayIndex+i);
   }
 
-  /** <summary><placeholder filled="true">Copies this collection to an <code>ImportedObject</code> array<placeholder></summary> **/
+  /** <summary>Copies this collection to an <code>ImportedObject</code> array</summary> **/
   public ImportedObject[] ToArray()
   {
     // An empty vector yields an empty array.
@@ -214,7 +214,7 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
     return new ImportedObjectVectorEnumerator(this);
   }
 
-  /** <summary><placeholder filled="true">Returns an enumerator that can iterate through this collection.<placeholder></summary> **/
+  /** <summary>Returns an enumerator that can iterate through this collection.</summary> **/
   public ImportedObjectVectorEnumerator GetEnumerator()
   {
     return new ImportedObjectVectorEnumerator(this);
@@ -248,7 +248,7 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
       currentSize = collectionRef.Count;
     }
 
-    /** <summary><placeholder filled="true">Type-safe iterator Current<placeholder></summary> **/
+    /** <summary>Type-safe iterator Current</summary> **/
     public ImportedObject Current {
       get {
         if (currentIndex == -1)
@@ -272,7 +272,7 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
       }
     }
 
-    /** <summary><placeholder filled="true">Move to the next element in the collection<placeholder></summary> **/
+    /** <summary>Move to the next element in the collection</summary> **/
     public bool MoveNext() {
       int size = collectionRef.Count;
       // This fails both at the end and whenever Count differs from the snapshot. Replacing an
@@ -288,7 +288,7 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
       return moveOkay;
     }
 
-    /** <summary><placeholder filled="true">Reset the enumerator to prior to the first element.<placeholder></summary> **/
+    /** <summary>Reset the enumerator to prior to the first element.</summary> **/
     public void Reset() {
       currentIndex = -1;
       currentObject = null;
@@ -299,7 +299,7 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
       }
     }
 
-    /** <summary><placeholder filled="true">Dispose of this enumerator.<placeholder></summary> **/
+    /** <summary>Dispose of this enumerator.</summary> **/
     public void Dispose() {
         // Only the cursor is reset. No native memory belongs to the enumerator.
         currentIndex = -1;
@@ -307,28 +307,28 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
     }
   }
 
-  /** <summary><placeholder filled="true">Default constructor<placeholder></summary> **/
+  /** <summary>Default constructor</summary> **/
   public ImportedObjectVector() : this(libxlatePINVOKE.new_ImportedObjectVector__SWIG_0(), true) {
   }
 
-  /** <summary><placeholder filled="true">Copy constructor<placeholder></summary> **/
+  /** <summary>Copy constructor</summary> **/
   public ImportedObjectVector(ImportedObjectVector other) : this(libxlatePINVOKE.new_ImportedObjectVector__SWIG_1(ImportedObjectVector.getCPtr(other)), true) {
     // Native errors are queued rather than thrown across the call. They are rethrown here once the
     // call returns.
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Initialize with the given initial capacity<placeholder></summary> **/
+  /** <summary>Initialize with the given initial capacity</summary> **/
   public ImportedObjectVector(int capacity) : this(libxlatePINVOKE.new_ImportedObjectVector__SWIG_2(capacity), true) {
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Removes all elements from the collection.<placeholder></summary> **/
+  /** <summary>Removes all elements from the collection.</summary> **/
   public void Clear() {
     libxlatePINVOKE.ImportedObjectVector_Clear(swigCPtr);
   }
 
-  /** <summary><placeholder filled="true">Add a new element to the end of the container.<placeholder></summary> **/
+  /** <summary>Add a new element to the end of the container.</summary> **/
   public void Add(ImportedObject x) {
     // A null element is passed as a zero pointer, and no pending-exception check follows this
     // call.
@@ -369,13 +369,13 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Add a range of new elements to the end of the container.<placeholder></summary> **/
+  /** <summary>Add a range of new elements to the end of the container.</summary> **/
   public void AddRange(ImportedObjectVector values) {
     libxlatePINVOKE.ImportedObjectVector_AddRange(swigCPtr, ImportedObjectVector.getCPtr(values));
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Returns a new collection holding <code>count</code> elements starting at <code>index</code>.<placeholder></summary> **/
+  /** <summary>Returns a new collection holding <code>count</code> elements starting at <code>index</code>.</summary> **/
   public ImportedObjectVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = libxlatePINVOKE.ImportedObjectVector_GetRange(swigCPtr, index, count);
     // The new vector is owned by the caller, who should dispose it.
@@ -384,31 +384,31 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Insert a new element at the desired index of the collection.<placeholder></summary> **/
+  /** <summary>Insert a new element at the desired index of the collection.</summary> **/
   public void Insert(int index, ImportedObject x) {
     libxlatePINVOKE.ImportedObjectVector_Insert(swigCPtr, index, ImportedObject.getCPtr(x));
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Insert a sequence of new elements, starting at a particular index.<placeholder></summary> **/
+  /** <summary>Insert a sequence of new elements, starting at a particular index.</summary> **/
   public void InsertRange(int index, ImportedObjectVector values) {
     libxlatePINVOKE.ImportedObjectVector_InsertRange(swigCPtr, index, ImportedObjectVector.getCPtr(values));
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Removes an element from the <code>ImportedObject</code><placeholder></summary> **/
+  /** <summary>Removes an element from the <code>ImportedObject</code></summary> **/
   public void RemoveAt(int index) {
     libxlatePINVOKE.ImportedObjectVector_RemoveAt(swigCPtr, index);
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Removes a range of elements in the <code>ImportedObject</code><placeholder></summary> **/
+  /** <summary>Removes a range of elements in the <code>ImportedObject</code></summary> **/
   public void RemoveRange(int index, int count) {
     libxlatePINVOKE.ImportedObjectVector_RemoveRange(swigCPtr, index, count);
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Constructs a collection holding <code>count</code> copies of <code>value</code>.<placeholder></summary> **/
+  /** <summary>Constructs a collection holding <code>count</code> copies of <code>value</code>.</summary> **/
   public static ImportedObjectVector Repeat(ImportedObject value, int count) {
     global::System.IntPtr cPtr = libxlatePINVOKE.ImportedObjectVector_Repeat(ImportedObject.getCPtr(value), count);
     // The result is an owning vector. A null value is passed as a zero pointer.
@@ -417,44 +417,44 @@ public class ImportedObjectVector : global::System.IDisposable, global::System.C
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Reverses the order in which the elements of a collection appear.<placeholder></summary> **/
+  /** <summary>Reverses the order in which the elements of a collection appear.</summary> **/
   public void Reverse() {
     // Unlike the ranged overload, this call has no pending-exception check.
     libxlatePINVOKE.ImportedObjectVector_Reverse__SWIG_0(swigCPtr);
   }
 
-  /** <summary><placeholder filled="true">Reverses the order of the elements in the specified range.<placeholder></summary> **/
+  /** <summary>Reverses the order of the elements in the specified range.</summary> **/
   public void Reverse(int index, int count) {
     libxlatePINVOKE.ImportedObjectVector_Reverse__SWIG_1(swigCPtr, index, count);
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Overwrites the elements starting at <code>index</code> with the <code>values</code> passed in.<placeholder></summary> **/
+  /** <summary>Overwrites the elements starting at <code>index</code> with the <code>values</code> passed in.</summary> **/
   public void SetRange(int index, ImportedObjectVector values) {
     libxlatePINVOKE.ImportedObjectVector_SetRange(swigCPtr, index, ImportedObjectVector.getCPtr(values));
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Whether the <code>ImportedObject</code> contains a particular element.<placeholder></summary> **/
+  /** <summary>Whether the <code>ImportedObject</code> contains a particular element.</summary> **/
   public bool Contains(ImportedObject value) {
     // A null value is passed as a zero pointer, and the comparison is done on the native side.
     bool ret = libxlatePINVOKE.ImportedObjectVector_Contains(swigCPtr, ImportedObject.getCPtr(value));
     return ret;
   }
 
-  /** <summary><placeholder filled="true">The index of the first occurrence of the specified element.<placeholder></summary> **/
+  /** <summary>The index of the first occurrence of the specified element.</summary> **/
   public int IndexOf(ImportedObject value) {
     int ret = libxlatePINVOKE.ImportedObjectVector_IndexOf(swigCPtr, ImportedObject.getCPtr(value));
     return ret;
   }
 
-  /** <summary><placeholder filled="true">The index of the last occurrence of the specified element.<placeholder></summary> **/
+  /** <summary>The index of the last occurrence of the specified element.</summary> **/
   public int LastIndexOf(ImportedObject value) {
     int ret = libxlatePINVOKE.ImportedObjectVector_LastIndexOf(swigCPtr, ImportedObject.getCPtr(value));
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Remove the first occurrence of an element from the <code>ImportedObject</code>.<placeholder></summary> **/
+  /** <summary>Remove the first occurrence of an element from the <code>ImportedObject</code>.</summary> **/
   public bool Remove(ImportedObject value) {
     bool ret = libxlatePINVOKE.ImportedObjectVector_Remove(swigCPtr, ImportedObject.getCPtr(value));
     return ret;

@@ -46,32 +46,32 @@ public class IndexMesh : ImportedObject {
     if (libxlatePINVOKE.SWIGPendingException.Pending) throw libxlatePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  /** <summary><placeholder filled="true">Number of vertices<placeholder></summary> **/
+  /** <summary>Number of vertices</summary> **/
   public uint GetNumVertices() {
     uint ret = libxlatePINVOKE.IndexMesh_GetNumVertices(swigCPtr);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Coordinates of a vertex<placeholder></summary> **/
+  /** <summary>Coordinates of a vertex</summary> **/
   public DoubleVector GetVertexCoordinates(uint ivertex) {
     // The caller owns the returned vector and should dispose it.
     DoubleVector ret = new DoubleVector(libxlatePINVOKE.IndexMesh_GetVertexCoordinates(swigCPtr, ivertex), true);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Number of facets<placeholder></summary> **/
+  /** <summary>Number of facets</summary> **/
   public uint GetNumFacets() {
     uint ret = libxlatePINVOKE.IndexMesh_GetNumFacets(swigCPtr);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Number of vertices in a facet<placeholder></summary> **/
+  /** <summary>Number of vertices in a facet</summary> **/
   public uint GetNumFacetVertices(uint ifacet) {
     uint ret = libxlatePINVOKE.IndexMesh_GetNumFacetVertices(swigCPtr, ifacet);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Index of the j-th vertex in the i-th facet<placeholder></summary> **/
+  /** <summary>Index of the j-th vertex in the i-th facet</summary> **/
   public uint GetFacetVertexIndex(uint ifacet, uint jvertex) {
     // jvertex ranges from 0 to GetNumFacetVertices(ifacet) - 1.
     uint ret = libxlatePINVOKE.IndexMesh_GetFacetVertexIndex(swigCPtr, ifacet, jvertex);

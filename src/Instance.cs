@@ -37,13 +37,13 @@ public class Instance : ImportedObject {
     }
   }
 
-  /** <summary><placeholder filled="true">Id of the object the instance refers to<placeholder></summary> **/
+  /** <summary>Id of the object the instance refers to</summary> **/
   public string GetChildId() {
     string ret = libxlatePINVOKE.Instance_GetChildId(swigCPtr);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Favoured styles<placeholder></summary> **/
+  /** <summary>Favoured styles</summary> **/
   public WstringVector GetStyleIds() {
     // Every WstringVector returned by these getters is created as owning, so the caller disposes
     // it.
@@ -51,25 +51,25 @@ public class Instance : ImportedObject {
     return ret;
   }
 
-  /** <summary><placeholder filled="true">The style Ids to override the style Ids defined in the object's Layer (if not empty)<placeholder></summary> **/
+  /** <summary>The style Ids to override the style Ids defined in the object's Layer (if not empty)</summary> **/
   public WstringVector GetNetStyleIds() {
     WstringVector ret = new WstringVector(libxlatePINVOKE.Instance_GetNetStyleIds(swigCPtr), true);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Parameter IDs<placeholder></summary> **/
+  /** <summary>Parameter IDs</summary> **/
   public WstringVector GetParameterIds() {
     WstringVector ret = new WstringVector(libxlatePINVOKE.Instance_GetParameterIds(swigCPtr), true);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Parameter values<placeholder></summary> **/
+  /** <summary>Parameter values</summary> **/
   public WstringVector GetParametersValues() {
     WstringVector ret = new WstringVector(libxlatePINVOKE.Instance_GetParametersValues(swigCPtr), true);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Returns imported objects that define Instance (or Primary) geometry<placeholder></summary> **/
+  /** <summary>Returns imported objects that define Instance (or Primary) geometry</summary> **/
   public virtual ImportedObjectVector GetObjects(ImportedObjectVector objects) {
     // The returned vector is owning. A null objects argument is passed as a zero pointer.
     ImportedObjectVector ret = new ImportedObjectVector(libxlatePINVOKE.Instance_GetObjects(swigCPtr, ImportedObjectVector.getCPtr(objects)), true);
@@ -77,7 +77,7 @@ public class Instance : ImportedObject {
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Returns the transformation matrix of the instance as a 16 element vector. Values are ordered column-wise.<placeholder></summary> **/
+  /** <summary>Returns the transformation matrix of the instance as a 16 element vector. Values are ordered column-wise.</summary> **/
   public virtual DoubleVector GetTransform() {
     // With column-wise order, the entry at row r and column c sits at index c*4+r. For example,
     // row 1, column 3 is index 13.
@@ -85,7 +85,7 @@ public class Instance : ImportedObject {
     return ret;
   }
 
-  /** <summary><placeholder filled="true">An utility function that perform the multiplication of two matrices. Matrices are passed and returned as 16 element vectors. Values are ordered column-wise.<placeholder></summary> **/
+  /** <summary>An utility function that perform the multiplication of two matrices. Matrices are passed and returned as 16 element vectors. Values are ordered column-wise.</summary> **/
   public static DoubleVector GetMultiplication(DoubleVector transA, DoubleVector transB) {
     // Both inputs must be 16-element vectors. A native error surfaces here as a rethrown pending
     // exception.

@@ -36,20 +36,20 @@ public class Layer : ImportedObject {
     }
   }
 
-  /** <summary><placeholder filled="true">Returns description<placeholder></summary> **/
+  /** <summary>Returns description</summary> **/
   public string GetDescription() {
     string ret = libxlatePINVOKE.Layer_GetDescription(swigCPtr);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Returns ItemIds<placeholder></summary> **/
+  /** <summary>Returns ItemIds</summary> **/
   public WstringVector GetItemIds() {
     // Both returned vectors are owned by the caller and should be disposed.
     WstringVector ret = new WstringVector(libxlatePINVOKE.Layer_GetItemIds(swigCPtr), true);
     return ret;
   }
 
-  /** <summary><placeholder filled="true">Returns StyleIds<placeholder></summary> **/
+  /** <summary>Returns StyleIds</summary> **/
   public WstringVector GetStyleIds() {
     WstringVector ret = new WstringVector(libxlatePINVOKE.Layer_GetStyleIds(swigCPtr), true);
     return ret;
